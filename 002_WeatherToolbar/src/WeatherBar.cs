@@ -34,7 +34,7 @@ namespace WeatherToolbar
         ConditionsForm frmConditionsForm;
         WarningForm frmWarningForm;
         
-        IEToolbarData.UnitOfMeasure units = IEToolbarData.UnitOfMeasure.Imperial;
+        IEToolbarData.UnitOfMeasure units = IEToolbarData.UnitOfMeasure.Standard;
 
         #endregion
 
@@ -110,19 +110,19 @@ namespace WeatherToolbar
                             // the night period with its low temperature, labelled e.g. "Mon Night:
                             // ". Before 15:00 it shows the day period, e.g. "Mon: ". The hover
                             // popup uses the same 15:00 cut-off.
-                            TodayForecast.Text = DateTime.Now.ToString("ddd") + " Night: " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.LowTemperature).Replace("&deg", "°");
-                            TodayForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.ImageName));
+                            TodayForecast.Text = DateTime.Now.ToString("ddd") + " Night: " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.LowTemp).Replace("&deg", "°");
+                            TodayForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.Icon));
                         }
                         else
                         {
-                            TodayForecast.Text = DateTime.Now.ToString("ddd") + ": " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Temperature).Replace("&deg", "°");
-                            TodayForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.ImageName));
+                            TodayForecast.Text = DateTime.Now.ToString("ddd") + ": " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.HighTemp).Replace("&deg", "°");
+                            TodayForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.Icon));
                         }
 
                         // Tomorrow always uses the day period of forecast index 1, whatever the
                         // hour.
-                        TomorrowForecast.Text = DateTime.Now.AddDays(1).ToString("ddd") + ": " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Temperature).Replace("&deg", "°");
-                        TomorrowForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.ImageName));
+                        TomorrowForecast.Text = DateTime.Now.AddDays(1).ToString("ddd") + ": " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.HighTemp).Replace("&deg", "°");
+                        TomorrowForecast.Image = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.Icon));
                         LocationLabel.Text = tempData.LocalCity + ", " + tempData.LocalState;
                         extremeWeatherlToolStripMenuItem.Text = tempData.WeatherCenterName;
 
@@ -251,7 +251,7 @@ namespace WeatherToolbar
                         frmConditionsForm.Close();
                     }
                 }
-                OpenWebPage(tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Link));
+                OpenWebPage(tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.URL));
             }
         }
 
@@ -266,7 +266,7 @@ namespace WeatherToolbar
                         frmConditionsForm.Close();
                     }
                 }
-                OpenWebPage(tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Link));
+                OpenWebPage(tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.URL));
             }
         }
 
@@ -378,17 +378,17 @@ namespace WeatherToolbar
                     if (DateTime.Now.Hour >= 15)
                     {
                         frmConditionsForm.cityDateText = DateTime.Now.ToString("dddd") + " night in " + tempData.LocalCity + ", " + tempData.LocalState;
-                        frmConditionsForm.conditionsText = tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.Headline) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.LowTemperature).Replace("&deg", "°");
-                        frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.WindDirection) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.Wind);
-                        frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Night, IEToolbarData.WeatherMetric.ImageName));
+                        frmConditionsForm.conditionsText = tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.ShortText) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.LowTemp).Replace("&deg", "°");
+                        frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.WindDir) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.WindSpeed);
+                        frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.NightTime, IEToolbarData.WeatherMetric.Icon));
 
                     }
                     else
                     {
                         frmConditionsForm.cityDateText = DateTime.Now.ToString("dddd") + " in " + tempData.LocalCity + ", " + tempData.LocalState;
-                        frmConditionsForm.conditionsText = tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Headline) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Temperature).Replace("&deg", "°");
-                        frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.WindDirection) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Wind);
-                        frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.ImageName));
+                        frmConditionsForm.conditionsText = tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.ShortText) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.HighTemp).Replace("&deg", "°");
+                        frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.WindDir) + ", " + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.WindSpeed);
+                        frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.Icon));
 
                     }
                     frmConditionsForm.Show(this);
@@ -437,10 +437,10 @@ namespace WeatherToolbar
                     frmConditionsForm.Location = cPoint;
 
                     frmConditionsForm.cityDateText = DateTime.Now.AddDays(1).ToString("dddd") + " in " + tempData.LocalCity + ", " + tempData.LocalState;
-                    frmConditionsForm.conditionsText = tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Headline) + ", " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Temperature).Replace("&deg", "°");
-                    frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.WindDirection) + ", " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.Wind);
+                    frmConditionsForm.conditionsText = tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.ShortText) + ", " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.HighTemp).Replace("&deg", "°");
+                    frmConditionsForm.windText = "Wind " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.WindDir) + ", " + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.WindSpeed);
                     ResourceManager IconLoader = new ResourceManager("WeatherToolbar.LargeIcons", Assembly.GetExecutingAssembly());
-                    frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.Day, IEToolbarData.WeatherMetric.ImageName));
+                    frmConditionsForm.conditionsImage = (Image)IconLoader.GetObject("_" + tempData.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.Icon));
                     frmConditionsForm.Show(this);
                     Focus();
                 }
@@ -506,11 +506,11 @@ namespace WeatherToolbar
                     }
                     if (ToolbarProps.GetValue("Unit") != null)
                     {
-                        units = (IEToolbarData.UnitOfMeasure)ToolbarProps.GetValue("Unit", IEToolbarData.UnitOfMeasure.Imperial);
+                        units = (IEToolbarData.UnitOfMeasure)ToolbarProps.GetValue("Unit", IEToolbarData.UnitOfMeasure.Standard);
                     }
                     else
                     {
-                        units = IEToolbarData.UnitOfMeasure.Imperial;
+                        units = IEToolbarData.UnitOfMeasure.Standard;
                     }
                 }
                 else
