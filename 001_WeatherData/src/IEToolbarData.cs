@@ -260,7 +260,7 @@ namespace WeatherData
 				XmlNode failureNode = null;
 				try
 				{
-					failureNode = doc.SelectSingleNode("//accu:failure");					
+					failureNode = doc.SelectSingleNode("//accu:failure",nsmgr);					
 				}
 				catch{}
 

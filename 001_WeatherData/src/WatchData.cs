@@ -55,7 +55,7 @@ namespace WeatherData
 				XmlNode failureNode = null;
 				try
 				{
-					failureNode = doc.SelectSingleNode("//accu:failure");					
+					failureNode = doc.SelectSingleNode("//accu:failure",nsmgr);					
 				}
 				catch{}
 
@@ -110,7 +110,7 @@ namespace WeatherData
 				XmlNode failureNode = null;
 				try
 				{
-					failureNode = doc.SelectSingleNode("//accu:failure");					
+					failureNode = doc.SelectSingleNode("//accu:failure",nsmgr);					
 				}
 				catch{}
 
