@@ -14,6 +14,14 @@ namespace BrowserHost
         [STAThread]
         public static void Main()
         {
+            Application.Run(CreateBrowser());
+        }
+
+        /// <summary>
+        /// The browser window with the band loaded at its top, not yet shown.
+        /// </summary>
+        public static Form CreateBrowser()
+        {
             // Windows gives every profile HKEY_CURRENT_USER\SOFTWARE; Mono's file-backed registry
             // starts without it.
             Registry.CurrentUser.CreateSubKey("SOFTWARE").Close();
@@ -36,7 +44,7 @@ namespace BrowserHost
                 }
             }
             browser.Controls.Add(band);
-            Application.Run(browser);
+            return browser;
         }
     }
 }
