@@ -52,7 +52,7 @@ namespace WeatherToolbar.Tests
             Assert.False(data.Failure);
             Assert.Equal("22&deg C", data.CurrentConditionsTemp);
             Assert.Equal("16 KM", data.CurrentConditionsVisibility);
-            Assert.Equal("NW/16 KM/H", data.CurrentConditionsWind);
+            Assert.Equal("NW/16 KPH", data.CurrentConditionsWind);
             Assert.Equal("27&deg C", data.ForecastDetails(0, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.HighTemp));
             Assert.Equal("5.1 MM", data.ForecastDetails(1, IEToolbarData.TimePeriod.DayTime, IEToolbarData.WeatherMetric.Precip));
         }
