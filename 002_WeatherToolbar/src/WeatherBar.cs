@@ -319,9 +319,15 @@ namespace WeatherToolbar
                     if ((radarDirty == true) || (radarImage == null))
                     {
                         WebClient req = new WebClient();
-                        Stream stream = req.OpenRead(tempData.CurrentConditionsRadarImage);
+                        Stream stream = new MemoryStream(req.DownloadData(tempData.CurrentConditionsRadarImage));
+                        req.Dispose();
                         // The stream is left open because an image made by FromStream reads from
-                        // it for as long as the image lives.
+                        // it for as long as the image lives; it holds the download in memory, so
+                        // no connection stays open. The previous image's popup is already gone.
+                        if (radarImage != null)
+                        {
+                            radarImage.Dispose();
+                        }
                         radarImage = Bitmap.FromStream(stream);
                         radarDirty = false;
                     }
@@ -543,7 +549,7 @@ namespace WeatherToolbar
                     //save the vars and settings
                     currentLocation = frm.selectedLocation;
                     RegistryKey SOFTWARE = Registry.CurrentUser.OpenSubKey("SOFTWARE", true);
-                    RegistryKey GarroTo = SOFTWARE.OpenSubKey("GarroTo");
+                    RegistryKey GarroTo = SOFTWARE.OpenSubKey("GarroTo", true);
                     RegistryKey ToolbarProps;
                     // The GarroTo and "IE Toolbar" keys are created as needed, so the first save
                     // works on a profile with no settings.

@@ -308,6 +308,12 @@ namespace WeatherToolbar.Tests
             });
             Assert.Equal(Site + "index.asp?partner=ietoolbar", Opened(() => Item("changeLocationToolStripMenuItem").PerformClick()));
             Assert.Equal("01103", Saved("Location"));
+
+            // the GarroTo key without its toolbar key still takes the pick
+            Registry.CurrentUser.DeleteSubKeyTree(Key);
+            WhenOpen<ChangeLocation>(dialog => Pick(dialog, "spring", "Springfield, IL"));
+            Item("LocationLabel").PerformClick();
+            Assert.Equal("62701", Saved("Location"));
         }
 
         [Fact]
