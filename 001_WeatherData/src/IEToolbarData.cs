@@ -234,14 +234,21 @@ namespace WeatherData
 			try
 			{
 				WebRequest req = WebRequest.Create("http://ietb.accuweather.com/widget/ietoolbar/weather_data_v2.asp?location=" +
-					location + "&watch=0&metric=" + (int)units);
+					Uri.EscapeDataString(location) + "&watch=0&metric=" + (int)units);
 				WebResponse resp = req.GetResponse();
 				Stream stream = resp.GetResponseStream();
 				StreamReader s = new StreamReader(stream);
-				string raw = s.ReadToEnd();
+				string raw;
+				try
+				{
+					raw = s.ReadToEnd();
+				}
+				finally
+				{
+					s.Close();
+					resp.Close();
+				}
 				char[] newText = new char[raw.Length];
-				s.Close();
-				resp.Close();
 
 				// Same shift-by-5 decoding as WatchData; the feed is unreadable XML without it.
 				for (int i = 0; i < raw.Length; i++)

@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Xml;
 using System.IO;
@@ -23,7 +24,7 @@ namespace WeatherData
 				XmlReaderSettings settings = new XmlReaderSettings();
 				// Ignoring the DTD lets a document that declares one load without DTD processing.
 				settings.DtdProcessing = DtdProcessing.Ignore;
-				using (XmlReader reader = XmlReader.Create("http://ietb.accuweather.com/widget/ietoolbar/locate_city.asp?location=" + location, settings))
+				using (XmlReader reader = XmlReader.Create("http://ietb.accuweather.com/widget/ietoolbar/locate_city.asp?location=" + Uri.EscapeDataString(location), settings))
 				{
 					doc.Load(reader);
 				}

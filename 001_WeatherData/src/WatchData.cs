@@ -1,3 +1,4 @@
+using System;
 using System.Xml;
 using System.Net;
 using System.IO;
@@ -24,14 +25,21 @@ namespace WeatherData
 			try
 			{
 				WebRequest req = WebRequest.Create("http://ietb.accuweather.com/widget/ietoolbar/weather_data_v2.asp?location=" +
-					location + "&watch=1");
+					Uri.EscapeDataString(location) + "&watch=1");
 				WebResponse resp = req.GetResponse();
 				Stream stream = resp.GetResponseStream();
 				StreamReader s = new StreamReader(stream);
-				string raw = s.ReadToEnd();
+				string raw;
+				try
+				{
+					raw = s.ReadToEnd();
+				}
+				finally
+				{
+					s.Close();
+					resp.Close();
+				}
 				char[] newText = new char[raw.Length];
-				s.Close();
-				resp.Close();
 
 				// The feed arrives with every character shifted down by 5, so adding 5 back
 				// restores readable XML before it is parsed.
@@ -85,14 +93,21 @@ namespace WeatherData
 			try
 			{
 				WebRequest req = WebRequest.Create("http://ietb.accuweather.com/widget/ietoolbar/weather_data_v2.asp?location=" +
-					location + "&watch=1");
+					Uri.EscapeDataString(location) + "&watch=1");
 				WebResponse resp = req.GetResponse();
 				Stream stream = resp.GetResponseStream();
 				StreamReader s = new StreamReader(stream);
-				string raw = s.ReadToEnd();
+				string raw;
+				try
+				{
+					raw = s.ReadToEnd();
+				}
+				finally
+				{
+					s.Close();
+					resp.Close();
+				}
 				char[] newText = new char[raw.Length];
-				s.Close();
-				resp.Close();
 
 				for (int i = 0; i < raw.Length; i++)
 				{
