@@ -192,7 +192,7 @@ namespace WeatherToolbar
         {
             if (uri != null && uri != "")
             {
-                object URI = (object)uri;
+                object URI = uri;
                 // Navigate2 takes every argument by ref as object, and null stands for each
                 // omitted optional argument.
                 object oMissing = null;
@@ -1018,8 +1018,7 @@ namespace WeatherToolbar
         {
             if (tempData.CompleteData)
             {
-                string link = tempData.FifteenDayForcastURL;
-                OpenWebPage(link);
+                OpenWebPage(tempData.FifteenDayForcastURL);
             }
 
         }
